@@ -67,7 +67,7 @@ public class hudManagaer : MonoBehaviour
 		float temp2_;
 		Vector3 pos_;
 		
-		if(shouldDisplay)
+		if(currentPage == Page.PAUSE)
 		{
 			// Eases a quarter of the remaining gap per call. From 0.72 toward -7.5 the first step
 			// lands at -1.335. It only approaches endX, so this must run every frame.
