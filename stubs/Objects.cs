@@ -256,10 +256,10 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return Player.keysDown.Contains(key); }
 	}
 
+	// Every ray here points straight down from its origin.
 	public struct Ray
 	{
 		public Vector3 origin;
-		public Vector3 direction;
 	}
 
 	public struct RaycastHit
@@ -274,7 +274,7 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay(Vector2 position)
 		{
-			return new Ray { origin = new Vector3(position.x, 1000, position.y), direction = new Vector3(0, -1, 0) };
+			return new Ray { origin = new Vector3(position.x, 1000, position.y) };
 		}
 	}
 
