@@ -115,6 +115,7 @@ public static class Scenes
 		star.child3DText.transform.parent = star.transform;
 		star.child3DText.AddComponent<TextMesh>();
 
+		// The waypoints' spots are taken as offsets from the path holder once they are its children.
 		Transform path = At("Path", -6, 0).transform;
 		At("Waypoint_1", 0, 1).transform.parent = path;
 		At("Waypoint_2", 0, 2).transform.parent = path;
