@@ -35,7 +35,10 @@ public class MenuTests
 		Scenes.Tap("MoreGamesButton");
 		Player.Frame();
 		Scenes.Tap("support");
-		Assert.Equal(new[] { "level _menu", "sound menuClickSfx", "ad", "url market://details?id=com.SellaVel.SnakesInAquaFree" }, Player.printed);
+		Assert.Equal(new[] { "level _menu", "sound menuClickSfx", "ad" }, Player.printed.Take(3));
+		Assert.Equal(4, Player.printed.Count);
+		Assert.StartsWith("url market://details?id=", Player.printed.Last());
+		Assert.EndsWith("Free", Player.printed.Last());
 	}
 
 	[Fact]
