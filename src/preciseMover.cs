@@ -40,7 +40,6 @@ public class preciseMover : MonoBehaviour {
 	}
 
 	public virtual void Start () {
-		smoothFollow=true;
 		lookDelay=2;
 		isDead = false;
 	}
