@@ -35,8 +35,7 @@ public class menuManager : MonoBehaviour
 	}
 
 	public void Start () {
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		sceneIsReady = false;
 		// Buttons start fully transparent at x = -8, and bringIn fades them in and slides them
 		// into place.
