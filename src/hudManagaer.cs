@@ -31,11 +31,8 @@ public class hudManagaer : MonoBehaviour
 
 	public virtual void  Awake ()
 	{
-		float temp_;
-		temp_ = startX;
-		
 		Vector3 pos_ = pauseHolder.transform.localPosition;
-		pos_.x = temp_;
+		pos_.x = startX;
 		pauseHolder.transform.localPosition	= pos_;
 		
 		shouldDisplay	= false;
@@ -63,18 +60,14 @@ public class hudManagaer : MonoBehaviour
 
 	public virtual void  mainMenu ()
 	{
-		float temp_;
-		float temp2_;
 		Vector3 pos_;
 		
 		if(currentPage == Page.PAUSE)
 		{
 			// Eases a quarter of the remaining gap per call. From 0.72 toward -7.5 the first step
 			// lands at -1.335. It only approaches endX, so this must run every frame.
-			temp_ = Mathf.Lerp(pauseHolder.transform.localPosition.x, endX, 0.25f);
-			
 			pos_ = pauseHolder.transform.localPosition;
-			pos_.x = temp_;
+			pos_.x = Mathf.Lerp(pos_.x, endX, 0.25f);
 			pauseHolder.transform.localPosition	= pos_;
 			
 			canMnuStop = true;
@@ -82,10 +75,8 @@ public class hudManagaer : MonoBehaviour
 		else
 		{
 
-			temp2_ = Mathf.Lerp(pauseHolder.transform.localPosition.x, startX, 0.25f);
-			
 			pos_ = pauseHolder.transform.localPosition;
-			pos_.x = temp2_;
+			pos_.x = Mathf.Lerp(pos_.x, startX, 0.25f);
 			pauseHolder.transform.localPosition	= pos_;
 
 			canMnuStop	= false;

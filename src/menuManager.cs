@@ -40,24 +40,20 @@ public class menuManager : MonoBehaviour
 		// Buttons start fully transparent at x = -8, and bringIn fades them in and slides them
 		// into place.
 		for( int i = 0 ; i < menuButtons.Length ; i++ )
-		{	float alpha = 0;
-			Color tempColor = menuButtons[i].renderer.material.color;
-			tempColor.a = alpha;
+		{	Color tempColor = menuButtons[i].renderer.material.color;
+			tempColor.a = 0;
 			menuButtons[i].renderer.material.color = tempColor;
-			float positionX = -8;
 			Vector3 tempPosition = menuButtons[i].transform.localPosition;
-			tempPosition.x = positionX;
+			tempPosition.x = -8;
 			menuButtons[i].transform.localPosition = tempPosition;
 		}
 		
-		float positionZ = 8;
 		Vector3 logoPosition = logos[0].transform.localPosition;
-		logoPosition.z = positionZ;
+		logoPosition.z = 8;
 		logos[0].transform.localPosition = logoPosition;
 
-		positionZ = -7;
 		logoPosition = logos[1].transform.localPosition;
-		logoPosition.z = positionZ;
+		logoPosition.z = -7;
 		logos[1].transform.localPosition = logoPosition;
 
 		// Slots 0–4 hold button start x and slots 5–6 hold logo start z. This needs at least five
