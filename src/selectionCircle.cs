@@ -18,13 +18,7 @@ public class selectionCircle : MonoBehaviour {
 		float selColor = 0.3F + Mathf.PingPong (Time.time * 1.1f, 0.7F);
 		Color frameColor = renderer.material.color;
 		frameColor.r = selColor;
-		renderer.material.color = frameColor;
-		selColor = 0.3F + Mathf.PingPong (Time.time * 1.1f, 0.7F);
-		frameColor = renderer.material.color;
 		frameColor.g = selColor;
-		renderer.material.color = frameColor;
-		selColor = 0.3F + Mathf.PingPong (Time.time * 1.1f, 0.7F);
-		frameColor = renderer.material.color;
 		frameColor.b = selColor;
 		renderer.material.color = frameColor;
 	}

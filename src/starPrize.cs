@@ -34,8 +34,6 @@ public class starPrize : MonoBehaviour {
 		if(transform.localScale.x > 3.3f){
 			Vector3 scale = transform.localScale;
 			scale.x = 3.3f;
-			transform.localScale = scale;
-			scale = transform.localScale;
 			scale.z = 3.3f;
 			transform.localScale = scale;
 		}
@@ -46,16 +44,12 @@ public class starPrize : MonoBehaviour {
 		// The SmoothStep t is the seconds since Start, clamped to 0..1, so the flight takes one
 		// second. Y is left unchanged.
 		pos.x = Mathf.SmoothStep(startingPos.x, destination.x, Time.time - startTime);
-		transform.position = pos;
-		pos = transform.position;
 		pos.z = Mathf.SmoothStep(startingPos.z, destination.z, Time.time - startTime);
 		transform.position = pos;
 		
 		if(Vector3.Distance(transform.position,destination) < 2.5f){
 			Vector3 scale = transform.localScale;
 			scale.x += Time.deltaTime * 5;
-			transform.localScale = scale;
-			scale = transform.localScale;
 			scale.z += Time.deltaTime * 5;
 			transform.localScale = scale;
 			
@@ -64,10 +58,10 @@ public class starPrize : MonoBehaviour {
 			yield return new WaitForSeconds(1.5f);
 			
 			Color matFader = renderer.material.color;
-			matFader.a = renderer.material.color.a - 1.5f * Time.deltaTime;
+			matFader.a -= 1.5f * Time.deltaTime;
 			renderer.material.color = matFader;
 			Color _3dMatFader = child3DText.renderer.material.color;
-			_3dMatFader.a = child3DText.renderer.material.color.a - 1.5f * Time.deltaTime;
+			_3dMatFader.a -= 1.5f * Time.deltaTime;
 			child3DText.renderer.material.color = _3dMatFader;
 			Destroy(gameObject, 0.5f);
 		}
