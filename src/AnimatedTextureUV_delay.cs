@@ -19,7 +19,7 @@ public class AnimatedTextureUV_delay : MonoBehaviour
 	
 	private bool doAnimCycle = true;
 	private int totalTiles;
-	private float startTime = 0;
+	private float cycleTime = 0;
 	
 	private int index;				//DONT CHANGE! This is NOT the speed of the animation. Just an internal calculation!
 	private Vector2 size;  
@@ -39,12 +39,12 @@ public class AnimatedTextureUV_delay : MonoBehaviour
 	
 	public void Update ()
 	{   if( doAnimCycle )
-		{	startTime += Time.deltaTime;
-			animate( startTime );	}
+		{	cycleTime += Time.deltaTime;
+			animate( cycleTime );	}
 	} 
 	
-	public void animate( float _startTime ) {
-		index = (int)(_startTime * framesPerSecond);
+	public void animate( float _cycleTime ) {
+		index = (int)(_cycleTime * framesPerSecond);
 		index = index % (uvAnimationTileX * uvAnimationTileY); 	//The index is uvAnimationTileX multiplied with uvAnimationTileY
 															//You need this so that unity jumps to the next X or Y position after it is finished.
 		size = new Vector2 (1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY); //uvAnimationTileX and ...Y are the values above
@@ -68,8 +68,8 @@ public class AnimatedTextureUV_delay : MonoBehaviour
 	
 	public IEnumerator reactiveAnim() {
 		yield return new WaitForSeconds( animationCycleDelay );
-		// startTime is zeroed before doAnimCycle is set, so the next cycle begins at tile 0.
-		startTime = 0;
+		// cycleTime is zeroed before doAnimCycle is set, so the next cycle begins at tile 0.
+		cycleTime = 0;
 		doAnimCycle = true;
 	}
 }

@@ -15,7 +15,7 @@ public class preciseMover : MonoBehaviour {
 	public GameObject victim;
 
 	public  bool smoothFollow=true;
-	private float lookDelay;
+	private float turnSpeed;
 
 	private float xVelocity;
 	private float zVelocity;
@@ -40,7 +40,7 @@ public class preciseMover : MonoBehaviour {
 	}
 
 	public virtual void Start () {
-		lookDelay=2;
+		turnSpeed=2;
 		isDead = false;
 	}
 	
@@ -71,7 +71,7 @@ public class preciseMover : MonoBehaviour {
 	public virtual void lookAtVictim(){
 		if(smoothFollow){
 			Quaternion rotation=Quaternion.LookRotation(victim.transform.position-transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * lookDelay);
+			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * turnSpeed);
 		}else{transform.LookAt(victim.transform);}
 	}
 

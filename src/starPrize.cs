@@ -27,7 +27,7 @@ public class starPrize : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		StartCoroutine(doo());
+		StartCoroutine(animatePrize());
 		
 		// Growth runs every frame while the star is near the destination, so x and z are capped at
 		// 3.3.
@@ -39,7 +39,7 @@ public class starPrize : MonoBehaviour {
 		}
 	}
 	
-	public virtual IEnumerator doo(){
+	public virtual IEnumerator animatePrize(){
 		Vector3 pos = transform.position;
 		// The SmoothStep t is the seconds since Start, clamped to 0..1, so the flight takes one
 		// second. Y is left unchanged.
