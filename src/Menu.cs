@@ -151,8 +151,7 @@ public class Menu : MonoBehaviour
 		}
 	}
 	
-	public void  playSFX( AudioClip _sfx
-						 ) 
+	public void  playSFX( AudioClip _sfx ) 
 	{	gameObject.audio.clip = _sfx;
 		// The clip is always swapped, but Play is called only when nothing is playing, so a quick
 		// second click does not restart the sound.
