@@ -326,6 +326,4 @@ public class optionsManager : MonoBehaviour {
 		// A tap during a playing sound does not restart playback.
 		if (!audio.isPlaying) audio.Play ();
 	}
-
-	public virtual void Main(){}
 }

@@ -76,6 +76,4 @@ public class preciseMover : MonoBehaviour {
 	}
 
 	public virtual void explode(){ Destroy(gameObject); }
-
-	public virtual void Main(){}
 }

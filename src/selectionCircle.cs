@@ -22,6 +22,4 @@ public class selectionCircle : MonoBehaviour {
 		frameColor.b = selColor;
 		renderer.material.color = frameColor;
 	}
-
-	public virtual void Main(){}
 }

@@ -9,6 +9,4 @@ public class selfDestroy : MonoBehaviour {
 	private float delay = 1.5f; //time to destroy
 
 	public virtual void Start(){ Destroy(gameObject, delay); }
-
-	public virtual void Main(){}
 }

@@ -67,6 +67,4 @@ public class starPrize : MonoBehaviour {
 		}
 
 	}
-
-	public virtual void Main(){}
 }
